@@ -1,0 +1,72 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TORTEDOR.Tests
+{
+    /// <summary>
+    /// Shows the real TORTEDOR window and works its own controls, pumping the message loop while
+    /// the form's 100 ms timer does its rounds.
+    /// </summary>
+    sealed class FormDriver : IDisposable
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        public readonly global::TORTEDOR.TORTEDOR Form;
+
+        public FormDriver(string serialPorts)
+        {
+            Environment.SetEnvironmentVariable("SERIAL_PORTS", serialPorts);
+            Form = new global::TORTEDOR.TORTEDOR();
+            Form.Show();
+            Pump(200);
+        }
+
+        public T Get<T>(string name) => (T)typeof(global::TORTEDOR.TORTEDOR).GetField(name, Private).GetValue(Form);
+
+        public object Call(string method, params object[] args) =>
+            typeof(global::TORTEDOR.TORTEDOR).GetMethod(method, Private).Invoke(Form, args);
+
+        public string Text(string name) => Get<Control>(name).Text;
+
+        public string Log => Text("tbxDisplay");
+
+        public void Click(string button) => Get<Button>(button).PerformClick();
+
+        public void Select(string combo, int index) => Get<ComboBox>(combo).SelectedIndex = index;
+
+        public void Pump(int milliseconds)
+        {
+            var watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Pumps until the condition holds or the time is up; returns the condition.</summary>
+        public bool PumpUntil(Func<bool> condition, int milliseconds = 5000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return condition();
+        }
+
+        public void Dispose()
+        {
+            Get<System.Timers.Timer>("tmr").Stop();
+            Pump(100);
+            Form.Close();
+            Form.Dispose();
+        }
+    }
+}
