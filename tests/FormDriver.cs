@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -25,6 +26,16 @@ namespace TORTEDOR.Tests
             Form.Show();
             Pump(200);
         }
+
+        /// <summary>Starts the collector stand-in on a free port; SERIAL_PORTS names it COM3.</summary>
+        public static Stubs.Collector StartCollector(params string[] args)
+        {
+            var collector = new Stubs.Collector(new[] { "0" }.Concat(args).ToArray());
+            collector.Start();
+            return collector;
+        }
+
+        public static string Port(Stubs.Collector collector) => "COM3=" + collector.Port;
 
         public T Get<T>(string name) => (T)typeof(global::TORTEDOR.TORTEDOR).GetField(name, Private).GetValue(Form);
 
@@ -64,7 +75,11 @@ namespace TORTEDOR.Tests
         public void Dispose()
         {
             Get<System.Timers.Timer>("tmr").Stop();
-            Pump(100);
+            if (Get<bool>("isPortOpen"))
+            {
+                Call("btnComCtrl_Click", null, EventArgs.Empty);
+            }
+            Pump(400);
             Form.Close();
             Form.Dispose();
         }

@@ -1,6 +1,5 @@
-using System;
-using System.IO.Ports;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace TORTEDOR.Tests
@@ -10,15 +9,20 @@ namespace TORTEDOR.Tests
         [Fact]
         public void WindowComesUpInChineseWithThePortList()
         {
-            using (var ui = new FormDriver(null))
+            using (var ui = new FormDriver("COM4=5021,COM3=5020"))
             {
                 Assert.True(ui.Form.Visible);
                 Assert.Contains("数字采集器测试软件", ui.Form.Text);
                 Assert.Equal("串口号：", ui.Text("lbeComPortNo"));
                 Assert.Equal("打开串口", ui.Text("btnComCtrl"));
-                string[] ports = SerialPort.GetPortNames();
-                Array.Sort(ports);
-                Assert.Equal(ports, ui.Get<System.Windows.Forms.ComboBox>("cbxSerialPort").Items.Cast<string>());
+                Assert.Equal(new[] { "COM3", "COM4" }, ui.Get<ComboBox>("cbxSerialPort").Items.Cast<string>());
+                Assert.Equal("COM3", ui.Text("cbxSerialPort"));
+                Assert.Equal("", ui.Log);
+            }
+            using (var ui = new FormDriver(null))
+            {
+                Assert.Empty(ui.Get<ComboBox>("cbxSerialPort").Items);
+                Assert.Equal("找不到可用串口", ui.Log);
             }
         }
     }
