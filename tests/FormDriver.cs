@@ -39,6 +39,8 @@ namespace TORTEDOR.Tests
 
         public T Get<T>(string name) => (T)typeof(global::TORTEDOR.TORTEDOR).GetField(name, Private).GetValue(Form);
 
+        public void Set(string name, object value) => typeof(global::TORTEDOR.TORTEDOR).GetField(name, Private).SetValue(Form, value);
+
         public object Call(string method, params object[] args) =>
             typeof(global::TORTEDOR.TORTEDOR).GetMethod(method, Private).Invoke(Form, args);
 
@@ -47,6 +49,21 @@ namespace TORTEDOR.Tests
         public string Log => Text("tbxDisplay");
 
         public void Click(string button) => Get<Button>(button).PerformClick();
+
+        public int RxCount => Log.Split(new[] { "Rx:" }, StringSplitOptions.None).Length - 1;
+
+        /// <summary>
+        /// Clicks a request button and pumps until a reply is logged, then for the ticks that parse
+        /// and show it. False when no reply comes.
+        /// </summary>
+        public bool Request(string button)
+        {
+            int before = RxCount;
+            Click(button);
+            bool replied = PumpUntil(() => RxCount > before, 2000);
+            Pump(300);
+            return replied;
+        }
 
         public void Select(string combo, int index) => Get<ComboBox>(combo).SelectedIndex = index;
 
