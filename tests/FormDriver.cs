@@ -18,6 +18,7 @@ namespace TORTEDOR.Tests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         public readonly global::TORTEDOR.TORTEDOR Form;
+        Stubs.Collector collector;
 
         public FormDriver(string serialPorts)
         {
@@ -27,7 +28,7 @@ namespace TORTEDOR.Tests
             Pump(200);
         }
 
-        /// <summary>Starts the collector stand-in on a free port; SERIAL_PORTS names it COM3.</summary>
+        /// <summary>Starts the collector stand-in on a free port.</summary>
         public static Stubs.Collector StartCollector(params string[] args)
         {
             var collector = new Stubs.Collector(new[] { "0" }.Concat(args).ToArray());
@@ -35,7 +36,12 @@ namespace TORTEDOR.Tests
             return collector;
         }
 
-        public static string Port(Stubs.Collector collector) => "COM3=" + collector.Port;
+        /// <summary>Shows the window with the collector stand-in as port COM3; Dispose stops both.</summary>
+        public static FormDriver WithCollector(params string[] args)
+        {
+            var collector = StartCollector(args);
+            return new FormDriver("COM3=" + collector.Port) { collector = collector };
+        }
 
         public T Get<T>(string name) => (T)typeof(global::TORTEDOR.TORTEDOR).GetField(name, Private).GetValue(Form);
 
@@ -67,15 +73,7 @@ namespace TORTEDOR.Tests
 
         public void Select(string combo, int index) => Get<ComboBox>(combo).SelectedIndex = index;
 
-        public void Pump(int milliseconds)
-        {
-            var watch = Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < milliseconds)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
+        public void Pump(int milliseconds) => PumpUntil(() => false, milliseconds);
 
         /// <summary>Pumps until the condition holds or the time is up; returns the condition.</summary>
         public bool PumpUntil(Func<bool> condition, int milliseconds = 5000)
@@ -99,6 +97,7 @@ namespace TORTEDOR.Tests
             Pump(400);
             Form.Close();
             Form.Dispose();
+            collector?.Stop();
         }
     }
 }

@@ -37,8 +37,7 @@ namespace TORTEDOR.Tests
         [Fact]
         public void RequestsGoToTheCurrentAddressOnly()
         {
-            var collector = FormDriver.StartCollector("4194304", "4194304", "--addr", "2");
-            using (var ui = new FormDriver(FormDriver.Port(collector)))
+            using (var ui = FormDriver.WithCollector("4194304", "4194304", "--addr", "2"))
             {
                 ui.Click("btnComCtrl");
                 ui.Select("cbxDeviceAddr", 1);
@@ -50,7 +49,6 @@ namespace TORTEDOR.Tests
                 Assert.EndsWith("Tx:03 04 00 02 00 02 D1 E9 \r\n", ui.Log);
                 Assert.Equal("", ui.Text("tbxValue1"));
             }
-            collector.Stop();
         }
 
         static string Identify(FormDriver ui)
@@ -64,8 +62,7 @@ namespace TORTEDOR.Tests
         [Fact]
         public void IdentifyShowsTheModuleOrFails()
         {
-            var collector = FormDriver.StartCollector("--addr", "5", "--baud", "6", "--type", "17", "--hw", "2", "--sw", "3");
-            using (var ui = new FormDriver(FormDriver.Port(collector)))
+            using (var ui = FormDriver.WithCollector("--addr", "5", "--baud", "6", "--type", "17", "--hw", "2", "--sw", "3"))
             {
                 ui.Click("btnComCtrl");
                 ui.Select("cbxDeviceAddr", 4);
@@ -79,14 +76,12 @@ namespace TORTEDOR.Tests
                 ui.Select("cbxDeviceAddr", 0);
                 Assert.Equal("设备识别失败", Identify(ui));
             }
-            collector.Stop();
         }
 
         [Fact]
         public void WriteAddressMovesTheModule()
         {
-            var collector = FormDriver.StartCollector("0", "-4194304");
-            using (var ui = new FormDriver(FormDriver.Port(collector)))
+            using (var ui = FormDriver.WithCollector("0", "-4194304"))
             {
                 ui.Click("btnComCtrl");
                 ui.Select("cbxSetAddr", 6);
@@ -97,14 +92,12 @@ namespace TORTEDOR.Tests
                 Assert.True(ui.Request("btnRead1"));
                 Assert.Equal("-5.000", ui.Text("tbxValue1"));
             }
-            collector.Stop();
         }
 
         [Fact]
         public void WriteBaudRateIsReportedByIdentify()
         {
-            var collector = FormDriver.StartCollector();
-            using (var ui = new FormDriver(FormDriver.Port(collector)))
+            using (var ui = FormDriver.WithCollector())
             {
                 ui.Click("btnComCtrl");
                 ui.Select("cbxSetBaudRate", 7);
@@ -112,14 +105,12 @@ namespace TORTEDOR.Tests
                 Assert.Equal("Tx:01 06 13 89 00 07 1D 66 \r\nRx:01 06 13 89 00 07 1D 66 \r\n", ui.Log);
                 Assert.EndsWith("串口：115200,8,1,NONE", Identify(ui));
             }
-            collector.Stop();
         }
 
         [Fact]
         public void ReadRangesFillsCombosAndUnits()
         {
-            var collector = FormDriver.StartCollector();
-            using (var ui = new FormDriver(FormDriver.Port(collector)))
+            using (var ui = FormDriver.WithCollector())
             {
                 ui.Click("btnComCtrl");
                 for (int channel = 1; channel < 6; channel++)
@@ -133,28 +124,24 @@ namespace TORTEDOR.Tests
                 Assert.Equal(new[] { 0, 1, 2, 3, 4, 5, 0, 0 }, Enumerable.Range(0, 8).Select(i => ui.Get<ComboBox>("cbxRandCh" + i).SelectedIndex));
                 Assert.Equal(new[] { "V", "V", "mA", "V", "mV", "mV", "V", "V" }, Enumerable.Range(0, 8).Select(i => ui.Text("lbeUnit" + i)));
             }
-            collector.Stop();
         }
 
         [Fact]
         public void ChangeWritesTheChannelsRangeCode()
         {
-            var collector = FormDriver.StartCollector();
-            using (var ui = new FormDriver(FormDriver.Port(collector)))
+            using (var ui = FormDriver.WithCollector())
             {
                 ui.Click("btnComCtrl");
                 ui.Select("cbxRandCh7", 4);
                 Assert.True(ui.Request("btnRand7"));
                 Assert.Equal("Tx:01 06 00 07 00 05 F8 08 \r\nRx:01 06 00 07 00 05 F8 08 \r\n", ui.Log);
             }
-            collector.Stop();
         }
 
         [Fact]
         public void ReadOneChannelShowsItsScaledValue()
         {
-            var collector = FormDriver.StartCollector("1", "2", "3", "-2097152");
-            using (var ui = new FormDriver(FormDriver.Port(collector)))
+            using (var ui = FormDriver.WithCollector("1", "2", "3", "-2097152"))
             {
                 ui.Click("btnComCtrl");
                 Assert.True(ui.Request("btnRead3"));
@@ -162,7 +149,6 @@ namespace TORTEDOR.Tests
                 Assert.Equal("-2.500", ui.Text("tbxValue3"));
                 Assert.Equal("", ui.Text("tbxValue2"));
             }
-            collector.Stop();
         }
 
         static readonly string[] Counts = { "8388607", "-8388607", "4194304", "838861", "0", "-1", "7549747", "-419431" };
@@ -173,15 +159,13 @@ namespace TORTEDOR.Tests
         [Fact]
         public void ReadAllShowsEightValues()
         {
-            var collector = FormDriver.StartCollector(Counts);
-            using (var ui = new FormDriver(FormDriver.Port(collector)))
+            using (var ui = FormDriver.WithCollector(Counts))
             {
                 ui.Click("btnComCtrl");
                 Assert.True(ui.Request("btnReadInput"));
                 Assert.StartsWith("Tx:01 04 00 00 00 10 F1 C6 \r\nRx:01 04 20 00 7F FF FF FF 80 00 01 ", ui.Log);
                 Assert.Equal(Values, Boxes(ui));
             }
-            collector.Stop();
         }
 
         static int ScanCount(FormDriver ui) => ui.Log.Split(new[] { "Tx:01 04 00 00 00 10" }, System.StringSplitOptions.None).Length - 1;
@@ -189,8 +173,7 @@ namespace TORTEDOR.Tests
         [Fact]
         public void ContinuousReadingRepeatsUntilStopOrSilence()
         {
-            var collector = FormDriver.StartCollector(Counts);
-            using (var ui = new FormDriver(FormDriver.Port(collector)))
+            using (var ui = FormDriver.WithCollector(Counts))
             {
                 ui.Click("btnComCtrl");
                 ui.Click("btnReadContinue");
@@ -216,14 +199,12 @@ namespace TORTEDOR.Tests
                 ui.Pump(1500);
                 Assert.Equal(silent, ui.Log);
             }
-            collector.Stop();
         }
 
         [Fact]
         public void LogShowsTrafficClearsAndRefusesAClosedPort()
         {
-            var collector = FormDriver.StartCollector("4194304");
-            using (var ui = new FormDriver(FormDriver.Port(collector)))
+            using (var ui = FormDriver.WithCollector("4194304"))
             {
                 ui.Click("btnComCtrl");
                 Assert.True(ui.Request("btnRead0"));
@@ -235,7 +216,6 @@ namespace TORTEDOR.Tests
                 ui.Click("btnRead0");
                 Assert.Equal("A serial port is not open.\r\n", ui.Log);
             }
-            collector.Stop();
         }
     }
 }

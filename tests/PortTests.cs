@@ -16,8 +16,7 @@ namespace TORTEDOR.Tests
         [Fact]
         public void OpenUsesTheChosenSettingsAndLocksThemUntilClose()
         {
-            var collector = FormDriver.StartCollector();
-            using (var ui = new FormDriver(FormDriver.Port(collector)))
+            using (var ui = FormDriver.WithCollector())
             {
                 var status = ui.Get<PictureBox>("picComStatus");
                 var off = status.Image;
@@ -40,7 +39,6 @@ namespace TORTEDOR.Tests
                 Assert.All(Settings, name => Assert.True(ui.Get<Control>(name).Enabled));
                 Assert.Equal("", ui.Log);
             }
-            collector.Stop();
         }
 
         [Fact]
@@ -54,7 +52,7 @@ namespace TORTEDOR.Tests
             }
             var collector = FormDriver.StartCollector();
             collector.Stop();
-            using (var ui = new FormDriver(FormDriver.Port(collector)))
+            using (var ui = new FormDriver("COM3=" + collector.Port))
             {
                 ui.Select("cbxLanguage", 1);
                 ui.Click("btnComCtrl");
