@@ -1240,10 +1240,22 @@ namespace TORTEDOR
                     isPortOpen = true;
                 }
             }
-            catch (System.Data.EvaluateException)
+            catch (Exception)
             {
                 //异常
                 tbxDisplay.Text += "Error\r\n";             
+                // The port stays closed: identification ends as failed and the port controls
+                // show the port closed, as closing it does.
+                isIdentityEN = false;
+                isSetProperty = false;
+                DisplayDeviceInfo();
+                btnComCtrl.Text = sOpenCom[gLanguageType];
+                picComStatus.Image = Properties.Resources.OFF;
+                cbxSerialPort.Enabled = true;
+                cbxBaudRate.Enabled = true;
+                cbxStopBits.Enabled = true;
+                cbxDataBits.Enabled = true;
+                cbxParity.Enabled = true;
             }
         }
 
@@ -1499,7 +1511,12 @@ namespace TORTEDOR
                                 if (gTimeTickSend > 10)
                                 {
                                     isSending = false;
-                                    isContinueScan = false;
+                                    if (isContinueScan)
+                                    {
+                                        // Stops the scan as the Stop button does, so its text and
+                                        // the other buttons come back.
+                                        btnReadContinue_Click(btnReadContinue, EventArgs.Empty);
+                                    }
                                 }
                             }
                             else

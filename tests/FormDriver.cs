@@ -18,7 +18,7 @@ namespace TORTEDOR.Tests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         public readonly global::TORTEDOR.TORTEDOR Form;
-        Stubs.Collector collector;
+        public Stubs.Collector Collector { get; private set; }
 
         public FormDriver(string serialPorts)
         {
@@ -40,7 +40,7 @@ namespace TORTEDOR.Tests
         public static FormDriver WithCollector(params string[] args)
         {
             var collector = StartCollector(args);
-            return new FormDriver("COM3=" + collector.Port) { collector = collector };
+            return new FormDriver("COM3=" + collector.Port) { Collector = collector };
         }
 
         public T Get<T>(string name) => (T)typeof(global::TORTEDOR.TORTEDOR).GetField(name, Private).GetValue(Form);
@@ -97,7 +97,7 @@ namespace TORTEDOR.Tests
             Pump(400);
             Form.Close();
             Form.Dispose();
-            collector?.Stop();
+            Collector?.Stop();
         }
     }
 }

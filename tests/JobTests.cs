@@ -75,6 +75,11 @@ namespace TORTEDOR.Tests
                 // A module at another address answers, but from that address: not taken.
                 ui.Select("cbxDeviceAddr", 0);
                 Assert.Equal("设备识别失败", Identify(ui));
+                // The module is taken away: the port cannot be reopened at the next rate.
+                ui.Collector.Stop();
+                Assert.Equal("设备识别失败", Identify(ui));
+                Assert.Contains("Error\r\n", ui.Log);
+                Assert.Equal("打开串口", ui.Text("btnComCtrl"));
             }
         }
 
@@ -190,7 +195,8 @@ namespace TORTEDOR.Tests
                 ui.Pump(1500);
                 Assert.Equal(stopped, ScanCount(ui));
 
-                // The module stops answering: the scan stops after one unanswered request.
+                // The module stops answering: the scan stops after one unanswered request and the
+                // buttons come back.
                 ui.Click("btnReadContinue");
                 ui.Select("cbxDeviceAddr", 1);
                 Assert.True(ui.PumpUntil(() => ui.Log.Contains("Tx:02 04 00 00 00 10"), 2000));
@@ -198,6 +204,8 @@ namespace TORTEDOR.Tests
                 string silent = ui.Log;
                 ui.Pump(1500);
                 Assert.Equal(silent, ui.Log);
+                Assert.Equal("连续读", ui.Text("btnReadContinue"));
+                Assert.All(Requests, name => Assert.True(ui.Get<Button>(name).Enabled));
             }
         }
 
