@@ -488,7 +488,13 @@ namespace TORTEDOR
             catch (Exception)
             {
                 //接收出错
-                tbxDisplay.Text += sDataReceiveError[gLanguageType] + "\r\n";
+                if (this.IsHandleCreated)
+                {
+                    this.Invoke((EventHandler)(delegate
+                    {
+                        tbxDisplay.Text += sDataReceiveError[gLanguageType] + "\r\n";
+                    }));
+                }
             }
         }
         /// <summary>
@@ -518,7 +524,7 @@ namespace TORTEDOR
             {
                 this.Invoke((EventHandler)(delegate
                 {
-                    BaudRate = (byte)cbxSetBaudRate.SelectedIndex;
+                    BaudRate = (byte)cbxBaudRate.SelectedIndex;
                 }));
             }
         }
