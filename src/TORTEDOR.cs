@@ -333,7 +333,7 @@ namespace TORTEDOR
                 sp.StopBits = System.IO.Ports.StopBits.One;
             }
             //数据位
-            sp.DataBits = (int)(Convert.ToInt16(cbxDataBits.Text.Trim()));//数据位
+            sp.DataBits = Convert.ToInt16(cbxDataBits.Text.Trim());//数据位
             string s = cbxParity.Text.Trim();//校验位
             // The strings must match the cbxParity items exactly. Anything else falls back to no
             // parity.
@@ -349,8 +349,8 @@ namespace TORTEDOR
             {
                 sp.Parity = System.IO.Ports.Parity.None;
             }
-            // -1 is SerialPort.InfiniteTimeout: a read waits until data arrives.
-            sp.ReadTimeout = -1;//设置超时读取时间
+            // A read waits until data arrives.
+            sp.ReadTimeout = SerialPort.InfiniteTimeout;//设置超时读取时间
             sp.RtsEnable = false;
             //定义DataReceived事件，当串口收到数据后触发事件
             sp.ReceivedBytesThreshold = 1;
@@ -450,8 +450,7 @@ namespace TORTEDOR
             Thread.Sleep(200);
             try
             {   
-                byte[] ReceiveData = new byte[0];
-                ReceiveData = new byte[sp.BytesToRead];
+                byte[] ReceiveData = new byte[sp.BytesToRead];
                 sp.Read(ReceiveData, 0, ReceiveData.Length);
                 if (sp.BytesToRead < 256)
                 {
@@ -933,8 +932,7 @@ namespace TORTEDOR
         }
         private void UpdisplayTxText(byte[] str, int len)
         {
-            string TxStr = null;
-            TxStr += "Tx:";
+            string TxStr = "Tx:";
             for (int i = 0; i < len; i++)
             {
                 TxStr += str[i].ToString("X2") + " ";
@@ -1104,7 +1102,7 @@ namespace TORTEDOR
             TxBuf[2] = (byte)(regAddr >> 8);
             TxBuf[3] = (byte)(regAddr & 0xFF);
             TxBuf[4] = 0x00;
-            TxBuf[5] = (byte)num;
+            TxBuf[5] = num;
             crc = ModbusCRC16(TxBuf, 6);
             TxBuf[6] = (byte)(crc >> 8);
             TxBuf[7] = (byte)(crc & 0xFF);
@@ -1123,7 +1121,7 @@ namespace TORTEDOR
                 TxBuf[2] = (byte)(regAddr >> 8);
                 TxBuf[3] = (byte)(regAddr & 0xFF);
                 TxBuf[4] = 0x00;
-                TxBuf[5] = (byte)num;
+                TxBuf[5] = num;
                 crc = ModbusCRC16(TxBuf, 6);
                 TxBuf[6] = (byte)(crc >> 8);
                 TxBuf[7] = (byte)(crc & 0xFF);
@@ -1156,8 +1154,8 @@ namespace TORTEDOR
             TxBuf[2] = 0x00;
             TxBuf[2] = (byte)(regAddr >> 8);
             TxBuf[3] = (byte)(regAddr & 0xFF);
-            TxBuf[5] = (byte)(0x01);
-            TxBuf[6] = (byte)(0x02);
+            TxBuf[5] = 0x01;
+            TxBuf[6] = 0x02;
             TxBuf[7] = (byte)(value >> 8);
             TxBuf[8] = (byte)(value & 0xFF);
             crc = ModbusCRC16(TxBuf, 9);
@@ -1175,7 +1173,7 @@ namespace TORTEDOR
             TxBuf[2] = 0x13;
             TxBuf[3] = 0x88;
             TxBuf[4] = 0x00;
-            TxBuf[5] = (byte)addr;
+            TxBuf[5] = addr;
             crc = ModbusCRC16(TxBuf, 6);
             TxBuf[6] = (byte)(crc >> 8);
             TxBuf[7] = (byte)(crc & 0xFF);
@@ -1191,8 +1189,8 @@ namespace TORTEDOR
             TxBuf[1] = 0xA1;
             TxBuf[2] = (byte)(regAddr >> 8);
             TxBuf[3] = (byte)(regAddr & 0xFF);
-            TxBuf[4] = (byte)(0x00);
-            TxBuf[5] = (byte)(0x01);
+            TxBuf[4] = 0x00;
+            TxBuf[5] = 0x01;
             crc = ModbusCRC16(TxBuf, 6);
             TxBuf[6] = (byte)(crc >> 8);
             TxBuf[7] = (byte)(crc & 0xFF);
@@ -1371,7 +1369,7 @@ namespace TORTEDOR
                                         // Only the slot named by QueryInputAddr is filled. It must
                                         // still hold the requested channel when the reply is
                                         // parsed on a later timer tick.
-                                        if (QueryInputAddr == (byte)(i))
+                                        if (QueryInputAddr == i)
                                         {
                                             // A single-channel read asks for two registers, so the
                                             // reply has 4 data bytes from RxBuf[3]; RxBuf[2] is
@@ -1807,11 +1805,11 @@ namespace TORTEDOR
 	        // 0x41, 'A'. Example: 0x3C gives '3' with HL 1 and 'C' with HL 0.
 	        if(temp >= 0 && temp < 10)
             {
-                    temp += (byte)(0x30);
+                    temp += 0x30;
             }
 	        else
             {
-                    temp += (byte)(0x37);
+                    temp += 0x37;
             }
 	        return temp;
         }

@@ -13,6 +13,8 @@ namespace System.IO.Ports
 {
     public class SerialPort : Component
     {
+        public const int InfiniteTimeout = -1;
+
         private TcpClient client;
 
         public SerialPort()
@@ -29,7 +31,7 @@ namespace System.IO.Ports
         public int DataBits { get; set; } = 8;
         public StopBits StopBits { get; set; } = StopBits.One;
         public Parity Parity { get; set; } = Parity.None;
-        public int ReadTimeout { get; set; } = -1;
+        public int ReadTimeout { get; set; } = InfiniteTimeout;
         public bool RtsEnable { get; set; }
         public int ReceivedBytesThreshold { get; set; } = 1;
 
