@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TORTEDOR.Tests
 {
-    /// <summary>The rules the jobs rest on: the CRC, which replies are taken, the scaling.</summary>
+    /// <summary>The rules the window's work rests on: the CRC, which replies are taken, the scaling.</summary>
     public class RuleTests
     {
         [Fact]

@@ -4,8 +4,8 @@ using Xunit;
 
 namespace TORTEDOR.Tests
 {
-    /// <summary>Jobs 3 to 13, each through the real window and the collector stand-in.</summary>
-    public class JobTests
+    /// <summary>The window's work with the module, each through the real window and the collector stand-in.</summary>
+    public class ModuleTests
     {
         static readonly string[] Requests = { "btnComCtrl", "btnSetAddr", "btnSetBaudrate", "btnReadDevice", "btnReadRand", "btnReadInput", "btnRand0", "btnRand7", "btnRead0", "btnRead7" };
 
