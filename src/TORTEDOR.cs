@@ -13,7 +13,7 @@ namespace TORTEDOR
     {
         #region RegDef
         #endregion
-        #region GlobalVaribles
+        #region GlobalVariables
         private SerialPort sp = new SerialPort();
         byte[] RxBuf=new byte[256];
         byte[] TxBuf=new byte[128];
@@ -54,7 +54,7 @@ namespace TORTEDOR
         private bool isIdentitySuccess = false;
         private bool isSending = false;
         private bool isIdentityEN = false;
-        private bool isQueryMutil;
+        private bool isQueryMulti;
         private bool updateVinFlag;
         private bool updateRangeFlag;
         private bool setModbusFlag;
@@ -748,7 +748,7 @@ namespace TORTEDOR
             // Reads eight holding registers from 0, one range code per channel. The flag is set
             // after sending. The reply is parsed on a later timer tick, so the flag is in place by
             // then.
-            Read_Muti_HoldReg(0, 8);
+            Read_Multi_HoldReg(0, 8);
             isQueryGainFlag = true;
         }
         /// <summary>
@@ -763,7 +763,7 @@ namespace TORTEDOR
             // timer tick.
             Modbus_Read_InputReg(0x00, 0x02);
             QueryInputAddr = 0;
-            isQueryMutil = false;
+            isQueryMulti = false;
             
         }
 
@@ -771,56 +771,56 @@ namespace TORTEDOR
         {
             Modbus_Read_InputReg(0x02, 0x02);
             QueryInputAddr = 1;
-            isQueryMutil = false;
+            isQueryMulti = false;
         }
 
         private void btnRead2_Click(object sender, EventArgs e)
         {
            Modbus_Read_InputReg(0x04, 0x02);
             QueryInputAddr = 2;
-            isQueryMutil = false;
+            isQueryMulti = false;
         }
 
         private void btnRead3_Click(object sender, EventArgs e)
         {
             Modbus_Read_InputReg(0x06, 0x02);
             QueryInputAddr = 3;
-            isQueryMutil = false;
+            isQueryMulti = false;
         }
 
         private void btnRead4_Click(object sender, EventArgs e)
         {
             Modbus_Read_InputReg(0x08, 0x02);
             QueryInputAddr = 4;
-            isQueryMutil = false;
+            isQueryMulti = false;
         }
 
         private void btnRead5_Click(object sender, EventArgs e)
         {
             Modbus_Read_InputReg(0x0a, 0x02);
             QueryInputAddr = 5;
-            isQueryMutil = false;
+            isQueryMulti = false;
         }
 
         private void btnRead6_Click(object sender, EventArgs e)
         {
             Modbus_Read_InputReg(0x0c, 0x02);
             QueryInputAddr = 6;
-            isQueryMutil = false;
+            isQueryMulti = false;
         }
 
         private void btnRead7_Click(object sender, EventArgs e)
         {
             Modbus_Read_InputReg(0x0e, 0x02);
             QueryInputAddr = 7;
-            isQueryMutil = false;
+            isQueryMulti = false;
         }
 
         private void btnReadInput_Click(object sender, EventArgs e)
         {
             // 0x10 registers cover all eight channels.
             Modbus_Read_InputReg(0x00, 0x10);
-            isQueryMutil = true;
+            isQueryMulti = true;
             QueryInputAddr = 0;
         }
 
@@ -835,7 +835,7 @@ namespace TORTEDOR
                         if (isContinueScan)
                         {
                             isContinueScan = false;
-                            isQueryMutil = false;
+                            isQueryMulti = false;
                             gQueryInputStep = 0;
                             btnReadContinue.Text = sContinueScan[gLanguageType];
                             btnComCtrl.Enabled = true;
@@ -867,7 +867,7 @@ namespace TORTEDOR
                             // disabled. Nothing else goes out between periodic reads, so each 0x04
                             // reply is taken as all eight channels.
                             isContinueScan = true;
-                            isQueryMutil = true;
+                            isQueryMulti = true;
                             // Keeps 0x03 replies from being taken as range data during the scan.
                             isQueryGainFlag = false;
                             btnReadContinue.Text = sStopRead[gLanguageType];
@@ -978,7 +978,7 @@ namespace TORTEDOR
         /// </summary>
         /// <param name="regAddr"></param>
         /// <param name="num"></param>
-        private void Read_Muti_InputReg(ushort regAddr, ushort num)
+        private void Read_Multi_InputReg(ushort regAddr, ushort num)
         {
             ushort crc;
             // Fixed 8-byte RTU request: address, function, register high and low, count high and
@@ -1001,7 +1001,7 @@ namespace TORTEDOR
         /// </summary>
         /// <param name="regAddr"></param>
         /// <param name="num"></param>
-        private void Read_Muti_HoldReg(ushort regAddr, ushort num)
+        private void Read_Multi_HoldReg(ushort regAddr, ushort num)
         {
             ushort crc = 0;
             TxBuf[0] = DeviceAddr;
@@ -1042,7 +1042,7 @@ namespace TORTEDOR
         /// <param name="regAddr"></param>
         /// <param name="num"></param>
         /// <param name="value"></param>
-        private void Set_Muti_HoldReg(ushort regAddr, ushort num,byte[] value)
+        private void Set_Multi_HoldReg(ushort regAddr, ushort num,byte[] value)
         {
             ushort crc = 0;
             TxBuf[0] = DeviceAddr;
@@ -1146,7 +1146,7 @@ namespace TORTEDOR
             TxLen = 8;
             SendMessage(TxBuf, TxLen);
         }
-        private void Modbus_Set_Mutil_HoldReg(ushort regAddr, ushort value)
+        private void Modbus_Set_Multi_HoldReg(ushort regAddr, ushort value)
         {
             ushort crc = 0;
             TxBuf[0] = DeviceAddr;
@@ -1362,7 +1362,7 @@ namespace TORTEDOR
                         switch (RxBuf[1])
                         {
                             case 0x04://read input reg
-                                if (!isQueryMutil)
+                                if (!isQueryMulti)
                                 {
                                     for (int i = 0; i < 8; i++)
                                     {
@@ -1388,7 +1388,7 @@ namespace TORTEDOR
                                     }
                                     updateVinFlag = true;
                                 }
-                                if (isQueryMutil)
+                                if (isQueryMulti)
                                 {
                                     for (int i = 0; i < 8; i++)
                                     {
@@ -1546,7 +1546,7 @@ namespace TORTEDOR
                                     case 0:
                                         Modbus_Read_InputReg(0x00, 16);
                                         QueryInputAddr = 0;
-                                        isQueryMutil = true;
+                                        isQueryMulti = true;
                                         break;
                                 }
                             }
@@ -1668,7 +1668,7 @@ namespace TORTEDOR
             // Full-scale values in the same order as the range combo items and sDisUnit, indexed
             // by Gain - 1.
             double[] gainTab={10,5,20,1,500,150};
-            if (!isQueryMutil)
+            if (!isQueryMulti)
             {
                 // The raw value is divided by 8388607 (2^23 - 1) and multiplied by the channel's
                 // full-scale value. Example: 4194304 on ±10V (Gain 1) gives 4194304 / 8388607 * 10

@@ -74,7 +74,7 @@ namespace TORTEDOR.Tests
                     gain[i] = (ushort)(i + 1);
                     count[i] = -4194304;
                 }
-                ui.Set("isQueryMutil", true);
+                ui.Set("isQueryMulti", true);
                 ui.Call("UpdateInputValue");
                 Assert.Equal(new[] { "-5.000", "-2.500", "-10.000", "-0.500", "-250.000", "-75.000" },
                     Enumerable.Range(0, 6).Select(i => ui.Text("tbxValue" + i)));
