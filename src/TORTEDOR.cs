@@ -513,7 +513,7 @@ namespace TORTEDOR
             }
         }
         /// <summary>
-        /// Setting bautrate select
+        /// Port baudrate select
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -997,7 +997,7 @@ namespace TORTEDOR
             SendMessage(TxBuf, TxLen);
         }
         /// <summary>
-        /// 読多个保持寄存器
+        /// 读多个保持寄存器
         /// </summary>
         /// <param name="regAddr"></param>
         /// <param name="num"></param>
@@ -1129,7 +1129,7 @@ namespace TORTEDOR
                 SendMessage(TxBuf, TxLen);
             }
         }
-        /// <param name="regAddr">reister Addr</param>
+        /// <param name="regAddr">register Addr</param>
         /// <param name="value">var value</param>
         private void Modbus_Set_HoldReg(ushort regAddr, ushort value)
         {
@@ -1357,7 +1357,7 @@ namespace TORTEDOR
                 {
                     // Frames from any other address pass the CRC check but are dropped without a
                     // message.
-                    if (RxBuf[0] == DeviceAddr)//first is defice addr
+                    if (RxBuf[0] == DeviceAddr)//first is device addr
                     {
                         switch (RxBuf[1])
                         {
